@@ -25,10 +25,11 @@ namespace VCFs2CSV
 				line = sr.ReadLine();
 				convertLine(line);
 			}
+			sr.Close();
 		}
 		private void convertLine(string line)
 		{
-			if (vcfSpaceInLine(line) == false)
+			if (vcfSpaceInLine(line) == false && (line.Contains(VCFSEPERATOR) == false || new[] { "BEGIN", "VERSION", "END" }.Contains(getLabel(line))))
 				return;
 			labels.Add(getLabel(line));
 			vals.Add(getVal(line));
@@ -51,7 +52,7 @@ namespace VCFs2CSV
 			int fidx = checked((int)unchecked(line.Count() - 1));
 			for (; i <= fidx; i = checked(i + 1))
 			{
-				if (Operators.CompareString(Conversions.ToString(line[i]), VCFSPACE, false) == 0)
+				if (Operators.CompareString(Conversions.ToString(line[i]), VCFSPACE, false) == 0 || Operators.CompareString(Conversions.ToString(line[i]), VCFSEPERATOR, false) == 0)
 					break;
 				word += Conversions.ToString(line[i]);
 			}
@@ -59,7 +60,7 @@ namespace VCFs2CSV
 		}
 		private string getVal(string line)
 		{
-			string word = null;
+			string word = "";
 			int i = 0;
 			int fidx = checked((int)unchecked(line.Count() - 1));
 			while (i <= fidx)

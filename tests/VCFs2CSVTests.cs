@@ -38,14 +38,14 @@ public class VCFs2CSVTests
 	public void ConvertsEachVcfFileOfAFolderGivenUnquoted()
 	{
 		string folder = Folder(
-			"john.vcf", "BEGIN:VCARD\r\nVERSION:2.1\r\nN;CHARSET=UTF-8:Doe;John;;;\r\nFN;CHARSET=UTF-8:John \"JD\" Doe\r\nEND:VCARD\r\n",
-			"jane.vcf", "BEGIN:VCARD\nVERSION:2.1\nN;CHARSET=UTF-8:Roe;Jane;;;\nFN;CHARSET=UTF-8:Jane Roe\nEND:VCARD\n",
+			"john.vcf", "BEGIN:VCARD\r\nVERSION:2.1\r\nN;CHARSET=UTF-8:Doe;John;;;\r\nFN;CHARSET=UTF-8:John \"JD\" Doe\r\nEMAIL:john@example.com\r\nEND:VCARD\r\n",
+			"jane.vcf", "BEGIN:VCARD\nVERSION:2.1\nN;CHARSET=UTF-8:Roe;Jane;;;\nFN;CHARSET=UTF-8:Jane Roe\nNOTE;CHARSET=UTF-8:\nEND:VCARD\n",
 			"notes.txt", "N;CHARSET=UTF-8:not a card");
 
 		string output = Run(folder);
 
 		Assert.Contains("Done. file exported to " + Csv, output);
-		Assert.Equal(new[] { "\"Doe John   \",\"John \"\"JD\"\" Doe\",", "\"Roe Jane   \",\"Jane Roe\"," },
+		Assert.Equal(new[] { "\"Doe John   \",\"John \"\"JD\"\" Doe\",\"john@example.com\",", "\"Roe Jane   \",\"Jane Roe\",\"\"," },
 			File.ReadAllLines(Csv).OrderBy(row => row));
 	}
 
@@ -72,21 +72,28 @@ public class VCFs2CSVTests
 	}
 
 	[Fact]
-	public void PropertyWithNoValueFailsTheExport()
+	public void ExportThatCannotBeWrittenIsReported()
 	{
-		string folder = Folder("empty.vcf", "BEGIN:VCARD\nNOTE;CHARSET=UTF-8:\nEND:VCARD\n");
-
-		Assert.Contains("Error while exporting to " + Csv, Run(folder));
+		File.Delete(Csv);
+		Directory.CreateDirectory(Csv);
+		try
+		{
+			Assert.Contains("Error while exporting to " + Csv, Run(Folder()));
+		}
+		finally
+		{
+			Directory.Delete(Csv);
+		}
 	}
 
 	[Fact]
-	public void KeepsOnlyLinesWithASemicolonLabelledByTheTextBeforeIt()
+	public void KeepsPropertyLinesLabelledByTheNameBeforeTheirParametersOrValue()
 	{
-		string card = Path.Combine(Folder("card.vcf", "BEGIN:VCARD\nVERSION:3.0\nTEL;TYPE=CELL;PREF:+1 555 0100\nEND:VCARD\n"), "card.vcf");
+		string card = Path.Combine(Folder("card.vcf", "BEGIN:VCARD\nVERSION:3.0\nTEL;TYPE=CELL;PREF:+1 555 0100\nFN:John Doe\nEND:VCARD\n"), "card.vcf");
 
 		var file = new cls_vcfFile(card);
 
-		Assert.Equal(new[] { "TEL" }, file.labels);
-		Assert.Equal(new[] { "+1 555 0100" }, file.vals);
+		Assert.Equal(new[] { "TEL", "FN" }, file.labels);
+		Assert.Equal(new[] { "+1 555 0100", "John Doe" }, file.vals);
 	}
 }
