@@ -14,10 +14,10 @@ namespace VCFs2CSV
 		[STAThread]
 		public static void Main()
 		{
-			string[] argmunents = Environment.GetCommandLineArgs();
+			string[] arguments = Environment.GetCommandLineArgs();
 			Console.WriteLine("Thank you for using VCFs2CSV by Dana Brook dana.brook@mail.example.");
 			Console.WriteLine();
-			if (Enumerable.LongCount(argmunents) == 1L)
+			if (Enumerable.LongCount(arguments) == 1L)
 			{
 				Console.WriteLine("No directory of *.vcf files found.");
 				Console.WriteLine();
@@ -27,11 +27,11 @@ namespace VCFs2CSV
 				return;
 			}
 			string DirectoryPath = null;
-			long i = checked(unchecked(Enumerable.LongCount(argmunents) - 1L));
+			long i = checked(unchecked(Enumerable.LongCount(arguments) - 1L));
 			for (long idx = 1L; idx <= i; idx = checked(idx + 1L))
 			{
 				DirectoryPath = (((
-					DirectoryPath + argmunents[checked((int)idx)] + " ")));
+					DirectoryPath + arguments[checked((int)idx)] + " ")));
 			}
 			DirectoryPath = DirectoryPath.Remove(checked((int)unchecked(DirectoryPath.Count() - 1)));
 			if (Directory.Exists(DirectoryPath) == false)
