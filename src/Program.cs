@@ -36,9 +36,7 @@ namespace VCFs2CSV
 		}
 		private bool vcfSpaceInLine(string line)
 		{
-			int i = 0;
-			int fidx = checked((int)unchecked(line.Count() - 1));
-			for (; i <= fidx; i = checked(i + 1))
+			for (int i = 0; i < line.Length; i++)
 			{
 				if (Operators.CompareString(Conversions.ToString(line[i]), VCFSPACE, false) == 0)
 					return true;
@@ -48,9 +46,7 @@ namespace VCFs2CSV
 		private string getLabel(string line)
 		{
 			string word = null;
-			int i = 0;
-			int fidx = checked((int)unchecked(line.Count() - 1));
-			for (; i <= fidx; i = checked(i + 1))
+			for (int i = 0; i < line.Length; i++)
 			{
 				if (Operators.CompareString(Conversions.ToString(line[i]), VCFSPACE, false) == 0 || Operators.CompareString(Conversions.ToString(line[i]), VCFSEPERATOR, false) == 0)
 					break;
@@ -62,16 +58,14 @@ namespace VCFs2CSV
 		{
 			string word = "";
 			int i = 0;
-			int fidx = checked((int)unchecked(line.Count() - 1));
-			while (i <= fidx)
+			while (i < line.Length)
 			{
 				if (Operators.CompareString(Conversions.ToString(line[i]), VCFSEPERATOR, false) == 0)
 					break;
-				i = checked(i + 1);
+				i++;
 			}
-			i = checked(i + 1);
-			fidx = checked((int)unchecked(line.Count() - 1));
-			for (; i <= fidx; i = checked(i + 1))
+			i++;
+			for (; i < line.Length; i++)
 			{
 				if (Operators.CompareString(Conversions.ToString(line[i]), VCFSPACE, false) == 0)
 				{
