@@ -27,13 +27,11 @@ namespace VCFs2CSV
 				return;
 			}
 			string DirectoryPath = null;
-			long i = checked(unchecked(Enumerable.LongCount(arguments) - 1L));
-			for (long idx = 1L; idx <= i; idx = checked(idx + 1L))
+			for (int idx = 1; idx < arguments.Length; idx++)
 			{
-				DirectoryPath = (((
-					DirectoryPath + arguments[checked((int)idx)] + " ")));
+				DirectoryPath = DirectoryPath + arguments[idx] + " ";
 			}
-			DirectoryPath = DirectoryPath.Remove(checked((int)unchecked(DirectoryPath.Count() - 1)));
+			DirectoryPath = DirectoryPath.Remove(DirectoryPath.Length - 1);
 			if (Directory.Exists(DirectoryPath) == false)
 			{
 				Console.WriteLine("Directory " + DirectoryPath + " not found.");
@@ -43,14 +41,12 @@ namespace VCFs2CSV
 			}
 			DirectoryInfo di = new DirectoryInfo(DirectoryPath);
 			int count = Enumerable.Count(di.GetFiles("*.vcf"));
-			cls_vcfFile[] vcfFiles = new cls_vcfFile[checked(count - 1 + 1)];
-			int i2 = 0;
-			System.IO.FileInfo[] array = di.GetFiles("*.vcf", SearchOption.TopDirectoryOnly);
-			for (int i3 = 0; i3 < array.Length; i3 = checked(i3 + 1))
+			cls_vcfFile[] vcfFiles = new cls_vcfFile[count];
+			int i = 0;
+			foreach (FileInfo file in di.GetFiles("*.vcf", SearchOption.TopDirectoryOnly))
 			{
-				System.IO.FileInfo file = array[i3];
-				vcfFiles[i2] = new cls_vcfFile((((file)).FullName));
-				i2 = checked(i2 + 1);
+				vcfFiles[i] = new cls_vcfFile(file.FullName);
+				i++;
 			}
 			if (ExportToCSV(AppDomain.CurrentDomain.BaseDirectory + ExportFileName, vcfFiles) == false)
 			{
@@ -78,13 +74,11 @@ namespace VCFs2CSV
 				}
 				using (StreamWriter SW = new StreamWriter(File.Create(FilePath), Encoding.Default))
 				 {
-					int idx2 = checked((int)unchecked(vcfFiles.Count() - 1));
-					for (int idx1 = 0; idx1 <= idx2; idx1 = checked(idx1 + 1))
+					for (int fileIdx = 0; fileIdx < vcfFiles.Length; fileIdx++)
 					{
-						int idx4 = checked((int)unchecked(vcfFiles[idx1].labels.Count - 1));
-						for (int idx3 = 0; idx3 <= idx4; idx3 = checked(idx3 + 1))
+						for (int valIdx = 0; valIdx < vcfFiles[fileIdx].labels.Count; valIdx++)
 						{
-							SW.Write('"' + vcfFiles[idx1].vals[idx3].Replace("\"", "\"\"") + "\",");
+							SW.Write('"' + vcfFiles[fileIdx].vals[valIdx].Replace("\"", "\"\"") + "\",");
 						}
 						SW.WriteLine();
 					}
